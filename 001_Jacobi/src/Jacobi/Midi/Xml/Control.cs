@@ -1,0 +1,94 @@
+namespace Jacobi.Midi.Xml {
+    using System.Xml.Serialization;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://schemas.midi.org/MIDINameDocument10", IsNullable=false)]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public class Control : System.ComponentModel.INotifyPropertyChanged {
+        
+        private Values valuesField;
+        
+        private ControlType typeField;
+        
+        private string numberField;
+        
+        private string nameField;
+        
+        public Control() {
+            this.typeField = ControlType.Item7bit;
+        }
+
+        /// <remarks/>
+        public Values Values {
+            get {
+                return this.valuesField;
+            }
+            set {
+                if ((this.valuesField != value)) {
+                    this.valuesField = value;
+                    this.RaisePropertyChanged("Values");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(ControlType.Item7bit)]
+        public ControlType Type {
+            get {
+                return this.typeField;
+            }
+            set {
+                if ((this.typeField != value)) {
+                    this.typeField = value;
+                    this.RaisePropertyChanged("Type");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="NMTOKEN")]
+        public string Number {
+            get {
+                return this.numberField;
+            }
+            set {
+                if ((this.numberField != value)) {
+                    this.numberField = value;
+                    this.RaisePropertyChanged("Number");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Name {
+            get {
+                return this.nameField;
+            }
+            set {
+                if ((this.nameField != value)) {
+                    this.nameField = value;
+                    this.RaisePropertyChanged("Name");
+                }
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propName) {
+            System.ComponentModel.PropertyChangedEventHandler e = this.PropertyChanged;
+            if ((e != null)) {
+                e(this, new System.ComponentModel.PropertyChangedEventArgs(propName));
+            }
+        }
+    }
+}
