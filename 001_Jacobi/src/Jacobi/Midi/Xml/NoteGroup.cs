@@ -1,0 +1,58 @@
+namespace Jacobi.Midi.Xml {
+    using System.Xml.Serialization;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://schemas.midi.org/MIDINameDocument10", IsNullable=false)]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public class NoteGroup : System.ComponentModel.INotifyPropertyChanged {
+        
+        private Note[] noteField;
+        
+        private string nameField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Note")]
+        public Note[] Note {
+            get {
+                return this.noteField;
+            }
+            set {
+                if ((this.noteField != value)) {
+                    this.noteField = value;
+                    this.RaisePropertyChanged("Note");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Name {
+            get {
+                return this.nameField;
+            }
+            set {
+                if ((this.nameField != value)) {
+                    this.nameField = value;
+                    this.RaisePropertyChanged("Name");
+                }
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propName) {
+            System.ComponentModel.PropertyChangedEventHandler e = this.PropertyChanged;
+            if ((e != null)) {
+                e(this, new System.ComponentModel.PropertyChangedEventArgs(propName));
+            }
+        }
+    }
+}
