@@ -45,8 +45,8 @@ namespace MidiSysEx {
         private ToolStripButton MidiStartStop;
         private DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
         private FlowLayoutPanel MainPanel;
-        private OpenFileDialog OpenDocumentDlg;
-        private SaveFileDialog SaveDocumentDlg;
+        internal OpenFileDialog OpenDocumentDlg;
+        internal SaveFileDialog SaveDocumentDlg;
         private ToolStripStatusLabel MainStatusLbl;
         private SplitContainer splitContainer1;
         private FlowLayoutPanel PropertyPanel;
@@ -572,6 +572,7 @@ namespace MidiSysEx {
             ServiceContainer.GetInstance().AddService<IWindowTitle>(new WindowTitleProvider(this, this.Text));
             ServiceContainer.GetInstance().AddService<IDocumentService>(new DocumentService(this));
             ServiceContainer.GetInstance().AddService<IBufferSender>(new BufferSender(m_Recorder));
+            ServiceContainer.GetInstance().AddService<IMessageAnalyzer>(new MessageAnalyzer());
         }
 
         private void DocumentService_DocumentChanged(object sender, EventArgs e) {

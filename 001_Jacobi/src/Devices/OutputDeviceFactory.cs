@@ -1,0 +1,7 @@
+namespace Devices {
+    public static class OutputDeviceFactory {
+        public static OutputDevice Create(int port) {
+            return new OutputDevice(port);
+        }
+    }
+}

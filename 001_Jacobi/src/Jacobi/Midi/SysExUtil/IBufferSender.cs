@@ -1,0 +1,5 @@
+namespace Jacobi.Midi.SysExUtil {
+    public interface IBufferSender {
+        void Send(MidiSysExDocument document);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Jacobi.Midi.SysExUtil {
+    public interface IMainView {
+        void RequestRefresh();
+        int SelectedInputIndex();
+        int SelectedOutputIndex();
+    }
+}

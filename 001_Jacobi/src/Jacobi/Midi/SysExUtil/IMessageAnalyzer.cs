@@ -1,0 +1,5 @@
+namespace Jacobi.Midi.SysExUtil {
+    public interface IMessageAnalyzer {
+        MidiSysExAnalysisItemCollection Analyze(MidiSysExBuffer buffer);
+    }
+}

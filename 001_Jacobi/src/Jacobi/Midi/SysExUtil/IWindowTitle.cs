@@ -1,0 +1,4 @@
+namespace Jacobi.Midi.SysExUtil {
+    public interface IWindowTitle {
+    }
+}
