@@ -2,7 +2,6 @@ namespace Jacobi.Tests {
     using System;
     using System.IO;
     using System.Linq;
-    using System.Reflection;
     using System.Windows.Forms;
     using Jacobi.Midi.SysExUtil;
     using MidiSysEx;
@@ -11,10 +10,6 @@ namespace Jacobi.Tests {
     public class SysExUtilTests {
         private static readonly byte[] Identity = { 0xF0, 0x7E, 0x10, 0x06, 0x01, 0xF7 };
         private static readonly byte[] Roland = { 0xF0, 0x41, 0x10, 0x42, 0x12, 0x40, 0x00, 0x7F, 0x00, 0x41, 0xF7 };
-
-        private static T Field<T>(object owner, string name) {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
 
         private static MidiSysExDocument Document() {
             return ServiceContainer.GetInstance().GetService<IDocumentService>().GetDocument();
@@ -30,9 +25,9 @@ namespace Jacobi.Tests {
         /// Start, Play and Stop as the user clicks them, on Loopback 1 both ways.
         /// </summary>
         private static void PlayWhileRecording(MainForm form) {
-            Field<ToolStripButton>(form, "MidiStartStop").PerformClick();
-            Field<ToolStripButton>(form, "MidiPlayDocumentBtn").PerformClick();
-            Field<ToolStripButton>(form, "MidiStartStop").PerformClick();
+            Fields.Get<ToolStripButton>(form, "MidiStartStop").PerformClick();
+            Fields.Get<ToolStripButton>(form, "MidiPlayDocumentBtn").PerformClick();
+            Fields.Get<ToolStripButton>(form, "MidiStartStop").PerformClick();
         }
 
         private static string Value(MidiSysExAnalysisItemCollection items, string name) {
@@ -42,8 +37,8 @@ namespace Jacobi.Tests {
         [Fact]
         public void StartFillsBothPortListsWithTheSamePortAndAnEmptyDocument() {
             using (MainForm form = new MainForm()) {
-                ToolStripComboBox inList = Field<ToolStripComboBox>(form, "MidiInList");
-                ToolStripComboBox outList = Field<ToolStripComboBox>(form, "MidiOutList");
+                ToolStripComboBox inList = Fields.Get<ToolStripComboBox>(form, "MidiInList");
+                ToolStripComboBox outList = Fields.Get<ToolStripComboBox>(form, "MidiOutList");
 
                 Assert.Equal(new object[] { "Loopback 1", "Loopback 2" }, inList.Items.Cast<object>().ToArray());
                 Assert.Equal(new object[] { "Loopback 1", "Loopback 2" }, outList.Items.Cast<object>().ToArray());
@@ -66,10 +61,10 @@ namespace Jacobi.Tests {
                 Assert.Equal(Roland, Document().Messages[3].Buffer.GetBytes());
                 Assert.Equal("7E (Universal Non-Real Time)", Value(Document().Messages[2].AnalysisItems, "Manufacturer ID"));
                 Assert.Equal("41", Value(Document().Messages[3].AnalysisItems, "Manufacturer ID"));
-                Assert.Equal(4, Field<FlowLayoutPanel>(form, "MainPanel").Controls.OfType<BufferControl>().Count());
-                Assert.Equal(4, Field<FlowLayoutPanel>(form, "PropertyPanel").Controls.Count);
+                Assert.Equal(4, Fields.Get<FlowLayoutPanel>(form, "MainPanel").Controls.OfType<BufferControl>().Count());
+                Assert.Equal(4, Fields.Get<FlowLayoutPanel>(form, "PropertyPanel").Controls.Count);
                 Assert.Equal("Midi System Exclusive Utility - [unsaved]*", form.Text);
-                Assert.Null(Field<MidiRecorder>(form, "m_Recorder").GetInputPort());
+                Assert.Null(Fields.Get<MidiRecorder>(form, "m_Recorder").GetInputPort());
             }
         }
 
@@ -110,12 +105,12 @@ namespace Jacobi.Tests {
                     PlayWhileRecording(form);
                     Assert.EndsWith("]*", form.Text);
 
-                    Field<ToolStripSplitButton>(form, "SaveDocumentMnu").PerformButtonClick();
+                    Fields.Get<ToolStripSplitButton>(form, "SaveDocumentMnu").PerformButtonClick();
 
                     Assert.Equal(Identity.Concat(Roland).Concat(Identity).Concat(Roland), File.ReadAllBytes(path));
                     Assert.Equal("Midi System Exclusive Utility - [" + Path.GetFileName(path) + "]", form.Text);
 
-                    Field<ToolStripButton>(form, "NewDocumentBtn").PerformClick();
+                    Fields.Get<ToolStripButton>(form, "NewDocumentBtn").PerformClick();
 
                     Assert.Empty(Document().Messages);
                     Assert.Equal("Midi System Exclusive Utility - [unsaved]", form.Text);
@@ -128,24 +123,24 @@ namespace Jacobi.Tests {
         [Fact]
         public void RowHeightStepsDownNoFurtherThanTheDefaultAndTheAnalysisViewHides() {
             using (MainForm form = new MainForm()) {
-                FlowLayoutPanel mainPanel = Field<FlowLayoutPanel>(form, "MainPanel");
+                FlowLayoutPanel mainPanel = Fields.Get<FlowLayoutPanel>(form, "MainPanel");
                 Add(Identity);
 
-                Field<ToolStripMenuItem>(form, "DecrementRowHeight").PerformClick();
+                Fields.Get<ToolStripMenuItem>(form, "DecrementRowHeight").PerformClick();
                 Assert.Empty(mainPanel.Controls);
 
-                Field<ToolStripMenuItem>(form, "IncrementRowHeight").PerformClick();
+                Fields.Get<ToolStripMenuItem>(form, "IncrementRowHeight").PerformClick();
                 Assert.Equal(160, mainPanel.Controls[0].Height);
-                Assert.Equal(160, Field<FlowLayoutPanel>(form, "PropertyPanel").Controls[0].Height);
+                Assert.Equal(160, Fields.Get<FlowLayoutPanel>(form, "PropertyPanel").Controls[0].Height);
 
-                Field<ToolStripMenuItem>(form, "DecrementRowHeight").PerformClick();
-                Field<ToolStripMenuItem>(form, "DecrementRowHeight").PerformClick();
+                Fields.Get<ToolStripMenuItem>(form, "DecrementRowHeight").PerformClick();
+                Fields.Get<ToolStripMenuItem>(form, "DecrementRowHeight").PerformClick();
                 Assert.Equal(100, Assert.Single(mainPanel.Controls.Cast<Control>()).Height);
 
-                Field<ToolStripButton>(form, "ShowHideAnalysisView").PerformClick();
-                Assert.True(Field<SplitContainer>(form, "splitContainer1").Panel2Collapsed);
-                Field<ToolStripButton>(form, "ShowHideAnalysisView").PerformClick();
-                Assert.False(Field<SplitContainer>(form, "splitContainer1").Panel2Collapsed);
+                Fields.Get<ToolStripButton>(form, "ShowHideAnalysisView").PerformClick();
+                Assert.True(Fields.Get<SplitContainer>(form, "splitContainer1").Panel2Collapsed);
+                Fields.Get<ToolStripButton>(form, "ShowHideAnalysisView").PerformClick();
+                Assert.False(Fields.Get<SplitContainer>(form, "splitContainer1").Panel2Collapsed);
             }
         }
 
@@ -157,7 +152,7 @@ namespace Jacobi.Tests {
                 form.Controls.Add(control);
                 form.Show();
 
-                TextBox text = Field<TextBox>(control, "BufferTextBox");
+                TextBox text = Fields.Get<TextBox>(control, "BufferTextBox");
                 Assert.Equal("F0 41 10 42 12 40 00 7F 00 41 F7", text.Text);
 
                 TextSelection selection = new TextSelection(text.Text, 3, 2);
