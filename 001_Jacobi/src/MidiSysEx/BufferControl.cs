@@ -117,8 +117,8 @@ namespace MidiSysEx {
             m_PendingFind = value;
 
             if (m_PendingFind != null) {
-                this.BufferTextBox.SelectionLength = m_PendingFind.GetLength();
                 this.BufferTextBox.SelectionStart = m_PendingFind.GetStart();
+                this.BufferTextBox.SelectionLength = m_PendingFind.GetLength();
                 this.BufferTextBox.ScrollToCaret();
             }
         }

@@ -114,6 +114,10 @@ namespace MidiSysEx {
                 components.Dispose();
             }
 
+            if (disposing && m_Recorder.GetInputPort() != null) {
+                m_Recorder.Close();
+            }
+
             base.Dispose(disposing);
         }
 
