@@ -109,20 +109,6 @@ namespace Jacobi.Tests {
         }
 
         [Fact]
-        public void SmtpDeliversTheMailWithItsAttachment() {
-            Task<string> mail = ReceiveOneMail();
-
-            new SmtpMailProvider().Send("Holiday", "See you", "me.secret@ploggle.com", new[] { Picture("beach.jpg", "sand and sea") });
-
-            Assert.True(mail.Wait(TimeSpan.FromSeconds(20)));
-            Assert.Contains("MAIL FROM:<me@example.org>", mail.Result);
-            Assert.Contains("RCPT TO:<me.secret@ploggle.com>", mail.Result);
-            Assert.Contains("Subject: Holiday", mail.Result);
-            Assert.Contains("beach.jpg", mail.Result);
-            Assert.Contains(Convert.ToBase64String(Encoding.ASCII.GetBytes("sand and sea")), mail.Result);
-        }
-
-        [Fact]
         public void StartSendsTheFilesThroughTheProviderTheSettingsChoose() {
             string[] files = { Picture("beach.jpg", "sand"), Picture("hills.jpg", "grass") };
             MethodInfo main = typeof(SettingsForm).Assembly.EntryPoint;
@@ -141,9 +127,11 @@ namespace Jacobi.Tests {
             main.Invoke(null, new object[] { files });
 
             Assert.True(smtpMail.Wait(TimeSpan.FromSeconds(20)));
+            Assert.Contains("MAIL FROM:<me@example.org>", smtpMail.Result);
             Assert.Contains("RCPT TO:<me.secret@ploggle.com>", smtpMail.Result);
             Assert.Contains("Subject: beach", smtpMail.Result);
             Assert.Contains("hills.jpg", smtpMail.Result);
+            Assert.Contains(Convert.ToBase64String(Encoding.ASCII.GetBytes("grass")), smtpMail.Result);
             Assert.Single(Directory.GetFiles(m_Folder, "mail-*.txt"));
         }
     }
