@@ -64,19 +64,19 @@ namespace MidiSysEx {
         }
         #endregion
 
-        private IMessageSource m_MidiEvent;
+        private IMessageSource m_MessageSource;
         public IMessageSource GetMessageSource() {
-            return m_MidiEvent;
+            return m_MessageSource;
         }
         public void SetMessageSource(IMessageSource value) {
-            m_MidiEvent = value;
+            m_MessageSource = value;
         }
 
         /// <summary>
         /// Precondition: a message source has been set; with none, this dereferences null.
         /// </summary>
         public MidiSysExMessage CurrentMessage() {
-            return m_MidiEvent.GetMessage();
+            return m_MessageSource.GetMessage();
         }
 
         private void MidiSysExBufferControl_Load(object sender, EventArgs e) {
@@ -88,7 +88,7 @@ namespace MidiSysEx {
         /// Last selection handed out or applied; stays valid only while the text box shows exactly
         /// this start and length.
         /// </summary>
-        private TextSelection m_PendingFind;
+        private TextSelection m_Selection;
         /// <summary>
         /// Drops the cached selection when the text box selection has moved, then builds a new one
         /// from the current selection. For example, a cached start 4, length 2 with the user now
@@ -96,17 +96,17 @@ namespace MidiSysEx {
         /// nothing is selected.
         /// </summary>
         public TextSelection GetSelection() {
-            if (m_PendingFind != null) {
-                if (m_PendingFind.GetStart() != this.BufferTextBox.SelectionStart || m_PendingFind.GetLength() != this.BufferTextBox.SelectionLength) {
-                    m_PendingFind = null;
+            if (m_Selection != null) {
+                if (m_Selection.GetStart() != this.BufferTextBox.SelectionStart || m_Selection.GetLength() != this.BufferTextBox.SelectionLength) {
+                    m_Selection = null;
                 }
             }
 
-            if (m_PendingFind == null && BufferTextBox.SelectionLength > 0) {
-                m_PendingFind = new TextSelection(BufferTextBox.Text, BufferTextBox.SelectionStart, BufferTextBox.SelectionLength);
+            if (m_Selection == null && BufferTextBox.SelectionLength > 0) {
+                m_Selection = new TextSelection(BufferTextBox.Text, BufferTextBox.SelectionStart, BufferTextBox.SelectionLength);
             }
 
-            return m_PendingFind;
+            return m_Selection;
         }
 
         /// <summary>
@@ -114,11 +114,11 @@ namespace MidiSysEx {
         /// applied and scrolled into view.
         /// </summary>
         public void SetSelection(TextSelection value) {
-            m_PendingFind = value;
+            m_Selection = value;
 
-            if (m_PendingFind != null) {
-                this.BufferTextBox.SelectionStart = m_PendingFind.GetStart();
-                this.BufferTextBox.SelectionLength = m_PendingFind.GetLength();
+            if (m_Selection != null) {
+                this.BufferTextBox.SelectionStart = m_Selection.GetStart();
+                this.BufferTextBox.SelectionLength = m_Selection.GetLength();
                 this.BufferTextBox.ScrollToCaret();
             }
         }
