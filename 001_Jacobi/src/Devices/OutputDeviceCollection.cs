@@ -10,8 +10,7 @@ namespace Devices {
             int ports = global::MidiSysEx.MidiDeviceCatalog.GetOutputDeviceCount();
 
             for (int i = 0; i < ports; i++) {
-                OutputDevice port = OutputDeviceFactory.Create(i);
-                Items.Add(port);
+                Items.Add(OutputDeviceFactory.Create(i));
             }
         }
     }
