@@ -45,7 +45,7 @@ namespace Devices {
         }
 
         public string GetName() {
-            return global::MidiSysEx.MidiDeviceCatalog.GetInputDeviceName(m_Port);
+            return MidiSysEx.MidiDeviceCatalog.GetInputDeviceName(m_Port);
         }
 
         public BufferBatch GetBuffers() {

@@ -7,7 +7,7 @@ namespace Devices {
 
     public class InputDeviceCollection : System.Collections.ObjectModel.ReadOnlyCollection<InputDevice> {
         public InputDeviceCollection() : base(new List<InputDevice>()) {
-            int ports = global::MidiSysEx.MidiDeviceCatalog.GetInputDeviceCount();
+            int ports = MidiSysEx.MidiDeviceCatalog.GetInputDeviceCount();
 
             for (int i = 0; i < ports; i++) {
                 Items.Add(new InputDevice(i));

@@ -29,7 +29,7 @@ namespace Devices {
         }
 
         public string GetName() {
-            return global::MidiSysEx.MidiDeviceCatalog.GetOutputDeviceName(m_Port);
+            return MidiSysEx.MidiDeviceCatalog.GetOutputDeviceName(m_Port);
         }
 
         public void Open() {

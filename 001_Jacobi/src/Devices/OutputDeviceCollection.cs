@@ -7,7 +7,7 @@ namespace Devices {
 
     public class OutputDeviceCollection : System.Collections.ObjectModel.ReadOnlyCollection<OutputDevice> {
         public OutputDeviceCollection() : base(new List<OutputDevice>()) {
-            int ports = global::MidiSysEx.MidiDeviceCatalog.GetOutputDeviceCount();
+            int ports = MidiSysEx.MidiDeviceCatalog.GetOutputDeviceCount();
 
             for (int i = 0; i < ports; i++) {
                 Items.Add(OutputDeviceFactory.Create(i));
